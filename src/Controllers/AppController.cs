@@ -161,9 +161,9 @@ namespace BaoZouSpider.Controllers
 
                 Task downTask = getTask.ContinueWith(t =>
                 {
-                    // The continuation runs even when the fetch failed or was cancelled; reading
-                    // t.Result then throws and the continuation faults, which Start reports as an
-                    // incomplete download.
+                    // The continuation runs even when the fetch failed; reading t.Result then
+                    // throws and the continuation faults, which Start reports as an incomplete
+                    // download. Once Stop has cancelled the token, it ends Canceled instead.
                     cancelSource.Token.ThrowIfCancellationRequested();
 
                     //解析图片地址
@@ -173,7 +173,7 @@ namespace BaoZouSpider.Controllers
                     // finishes after its downloads. That is what lets ContinueWhenAll in Start
                     // wait for the images.
                     Task.WaitAll(DownloadImages(savePath, imgUrls).ToArray());
-                });
+                }, cancelSource.Token);
 
                 tasks.Add(getTask);
                 tasks.Add(downTask);
@@ -242,7 +242,7 @@ namespace BaoZouSpider.Controllers
 
                             //阻塞任务
                             Task.WaitAll(DownloadImages(sPath, imgUrls).ToArray());
-                        });
+                        }, cancelSource.Token);
 
                         mainTasks.Add(getTask1);
                         mainTasks.Add(downTask1);
@@ -250,7 +250,7 @@ namespace BaoZouSpider.Controllers
 
                     //阻塞主任务
                     Task.WaitAll(mainTasks.ToArray());
-                });
+                }, cancelSource.Token);
 
                 tasks.Add(getTask);
                 tasks.Add(downTask);

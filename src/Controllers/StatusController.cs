@@ -61,7 +61,8 @@ namespace BaoZouSpider.Controllers
                 RWLock.EnterWriteLock();
 
                 // Counts every OS thread in the process except the one whose ID was given to Init.
-                current.ThreadNum = Process.GetCurrentProcess().Threads.Cast<ProcessThread>().Count(t => t.Id != uiThreadID);
+                // Under Mono the entries are null, so every thread is counted, the UI thread too.
+                current.ThreadNum = Process.GetCurrentProcess().Threads.Cast<ProcessThread>().Count(t => t?.Id != uiThreadID);
             }
             finally
             {
