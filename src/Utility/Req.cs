@@ -1,7 +1,6 @@
 #region Using Statements
 using System;
 using System.IO;
-using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Text;
