@@ -120,6 +120,22 @@ namespace BaoZouSpider.Tests
         }
 
         [Fact]
+        public void NoPageToFetchEndsDone()
+        {
+            using (Workspace ws = new Workspace())
+            {
+                // Every category off, then one on with its start past its end.
+                Config config = Pages(Path.Combine(ws.Dir, "Pics"), 1, 2);
+                Assert.Equal(State.完毕, Crawl(config).State);
+
+                config = Pages(Path.Combine(ws.Dir, "Pics"), 3, 2);
+                config.EnableIndex = true;
+                Assert.Equal(State.完毕, Crawl(config).State);
+                Assert.Empty(Directory.GetFiles(config.SavePathIndex));
+            }
+        }
+
+        [Fact]
         public void StopDuringLongRunEndsCancelled()
         {
             using (Workspace ws = new Workspace())

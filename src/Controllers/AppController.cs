@@ -79,8 +79,9 @@ namespace BaoZouSpider.Controllers
 
             // Each page yields both its fetch task and its continuation, so the outcome is judged
             // on all of them: every one ran to completion gives 完毕, any cancelled gives 已取消,
-            // anything else (a faulted fetch or parse) gives 未完整下载.
-            Task.Factory.ContinueWhenAll(RunTasks().ToArray(), tasks =>
+            // anything else (a faulted fetch or parse) gives 未完整下载. With no page to fetch
+            // (every category off, or start past end) a completed task stands in, giving 完毕.
+            Task.Factory.ContinueWhenAll(RunTasks().DefaultIfEmpty(Task.CompletedTask).ToArray(), tasks =>
             {
                 //判断结果
                 if (tasks.All(m => m.Status == TaskStatus.RanToCompletion)) StatusController.UpdateState(State.完毕);
