@@ -110,32 +110,32 @@ namespace BaoZouSpider.Controllers
 
             if (currentCfg.EnableIndex)
             {
-                res.AddRange(RunNomalTasks(currentCfg.IndexStart, currentCfg.IndexEnd, "http://baozoumanhua.com/all/hot/page/{0}", currentCfg.SavePathIndex));
+                res.AddRange(RunNomalTasks(currentCfg.IndexStart, currentCfg.IndexEnd, Defines.URLIndex, currentCfg.SavePathIndex));
             }
             //动态图
             if (currentCfg.EnableGif)
             {
-                res.AddRange(RunNomalTasks(currentCfg.GifStart, currentCfg.GifEnd, "http://baozoumanhua.com/gif/hot/page/{0}", currentCfg.SavePathGIF));
+                res.AddRange(RunNomalTasks(currentCfg.GifStart, currentCfg.GifEnd, Defines.URLGif, currentCfg.SavePathGIF));
             }
             //爆笑吐槽
             if (currentCfg.EnableSTC)
             {
-                res.AddRange(RunNomalTasks(currentCfg.STCStart, currentCfg.STCEnd, "http://baozoumanhua.com/tucao/hot/page/{0}", currentCfg.SavePathSTC));
+                res.AddRange(RunNomalTasks(currentCfg.STCStart, currentCfg.STCEnd, Defines.URLSTC, currentCfg.SavePathSTC));
             }
             //内涵对话
             if (currentCfg.EnableNCDH)
             {
-                res.AddRange(RunNomalTasks(currentCfg.NCDHStart, currentCfg.NCDHEnd, "http://baozoumanhua.com/duihua/hot/page/{0}", currentCfg.SavePathNCDH));
+                res.AddRange(RunNomalTasks(currentCfg.NCDHStart, currentCfg.NCDHEnd, Defines.URLNCDH, currentCfg.SavePathNCDH));
             }
             //独家
             if (currentCfg.EnableYC)
             {
-                res.AddRange(RunNomalTasks(currentCfg.YCStart, currentCfg.YCEnd, "http://baozoumanhua.com/originality/hot?page={0}", currentCfg.SavePathYC));
+                res.AddRange(RunNomalTasks(currentCfg.YCStart, currentCfg.YCEnd, Defines.URLYC, currentCfg.SavePathYC));
             }
             //系列
             if (currentCfg.EnableXL)
             {
-                res.AddRange(RunXLTasks(currentCfg.XLStart, currentCfg.XLEnd, "http://baozoumanhua.com/series?page={0}"));
+                res.AddRange(RunXLTasks(currentCfg.XLStart, currentCfg.XLEnd, Defines.URLXL));
             }
 
             return res;
@@ -315,7 +315,7 @@ namespace BaoZouSpider.Controllers
                 if (m.Groups.Count == 3)
                 {
                     //地址->目录名
-                    dic.Add("http://baozoumanhua.com" + m.Groups[1].Value, m.Groups[2].Value);
+                    dic.Add(Defines.URLRoot + m.Groups[1].Value, m.Groups[2].Value);
                 }
             }
 
