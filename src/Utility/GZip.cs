@@ -24,7 +24,6 @@ namespace BaoZouSpider.Utility
             MemoryStream result = null;
 
             byte[] buffer;
-            byte[] ret;
             int length;
 
             // The input streams are closed in finally even when the data is not valid gzip; in
@@ -51,9 +50,7 @@ namespace BaoZouSpider.Utility
             }
 
             // ToArray copies all the written bytes; an empty gzip payload yields an empty array.
-            ret = result.ToArray();
-
-            return ret;
+            return result.ToArray();
         }
 
 
